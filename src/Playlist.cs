@@ -154,12 +154,20 @@ namespace MelneLio
 
         public void removeItem(Item it)
         {
-
+            Schedule sch = FindSchedule(it.ScheduleName);
+            sch.ItemList.Remove(it);
         }
 
+        /// <summary>
+        /// Nothing changes when the item's schedule doesn't exist or the music/video rule rejects it.
+        /// </summary>
         public void insertItem(int index, Item it)
         {
-
+            Schedule sch = FindSchedule(it.ScheduleName);
+            if (sch != null && ValidateItem(sch, it))
+            {
+                sch.ItemList.Insert(index, it);
+            }
         }
 
         /// <summary>

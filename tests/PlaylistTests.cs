@@ -141,5 +141,20 @@ namespace MelneLio.Tests
             Assert.Equal("b", ((Schedule)playlist.ScheduleList[1]).ScheduleName);
         }
 
+        [Fact]
+        public void InsertItemFollowsTheRuleAndRemoveItemTakesThatItem()
+        {
+            Playlist playlist = MakePlaylist("a");
+            Item music = MakeItem("a", "m.mp3", 2);
+            Item image = MakeItem("a", "i.jpg", 1);
+            playlist.AddItem(music);
+
+            playlist.insertItem(0, image);
+            playlist.insertItem(0, MakeItem("a", "v.avi", 3));
+            Assert.Equal(new object[] { image, music }, playlist.FindSchedule("a").ItemList.ToArray());
+
+            playlist.removeItem(image);
+            Assert.Equal(new object[] { music }, playlist.FindSchedule("a").ItemList.ToArray());
+        }
     }
 }
