@@ -313,6 +313,7 @@ namespace MelneLio
                 else
                 {
                     this.ScrollMessage = "";
+                    isHaveText = false;
                 }
             }
             catch (Exception)

@@ -29,7 +29,7 @@ namespace MelneLio.Tests
         }
 
         // Writes PLAYLIST.XML (and DEFAULT_MSG.INF when given) into a new folder and loads it.
-        private static Playlist LoadFolder(string xml, string scrollText, out string root)
+        private static Playlist LoadFolder(Playlist playlist, string xml, string scrollText, out string root)
         {
             root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(root);
@@ -38,7 +38,6 @@ namespace MelneLio.Tests
             {
                 File.WriteAllText(root + "DEFAULT_MSG.INF", scrollText);
             }
-            Playlist playlist = new Playlist();
             playlist.Load(root + "PLAYLIST.XML");
             Directory.Delete(root, true);
             return playlist;
@@ -48,7 +47,7 @@ namespace MelneLio.Tests
         public void LoadReadsGroupsItemsByKindAndScrollMessage()
         {
             string root;
-            Playlist playlist = LoadFolder(
+            Playlist playlist = LoadFolder(new Playlist(),
                 "<playlist>" +
                 "<group name=\"DeFault\" start=\"0\" end=\"1\"><item file=\"skip.jpg\" interval=\"1\" mode=\"1\"/></group>" +
                 "<group name=\"morning\" start=\"08:00\" end=\"12:00\">" +
@@ -83,7 +82,9 @@ namespace MelneLio.Tests
         public void LoadWithoutScrollFileLeavesMessageEmpty()
         {
             string root;
-            Playlist playlist = LoadFolder("<playlist><group name=\"a\" start=\"1\" end=\"2\"/></playlist>", null, out root);
+            string xml = "<playlist><group name=\"a\" start=\"1\" end=\"2\"/></playlist>";
+            // The same playlist loads one with a message first, which must not leave IsHaveText set.
+            Playlist playlist = LoadFolder(LoadFolder(new Playlist(), xml, "Welcome", out root), xml, null, out root);
 
             Assert.Single(playlist.ScheduleList);
             Assert.Equal("", playlist.ScrollMessage);
