@@ -9,7 +9,7 @@ namespace MelneLio
         private string scheduleName;
         private string fileName;
         private string fullPath;
-        private int interal;
+        private int interval;
         private int imageSwitchMode;
         private int volume;
         private int repeat;
@@ -40,8 +40,8 @@ namespace MelneLio
 
         public int Interval
         {
-            get { return interal; }
-            set { interal = value; }
+            get { return interval; }
+            set { interval = value; }
         }
 
         public int ImageSwitchMode
