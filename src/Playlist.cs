@@ -104,8 +104,7 @@ namespace MelneLio
             
             if (sch != null)
             {
-                bool valid = ValidateItem(sch, item);
-                if (valid)
+                if (ValidateItem(sch, item))
                 {
                     sch.ItemList.Add(item);
                     return true;
@@ -306,8 +305,7 @@ namespace MelneLio
                 // "C:\show\\DEFAULT_MSG.INF", which Windows accepts.
                 if (File.Exists(scroll))
                 {
-                    string text = File.ReadAllText(scroll);
-                    this.ScrollMessage = text;
+                    this.ScrollMessage = File.ReadAllText(scroll);
                     isHaveText = true;
                 }
                 else
